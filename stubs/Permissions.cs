@@ -1,0 +1,10 @@
+// Stand-in for Ixtetor.Vcp's menu permissions: what this project calls.
+using Ixtetor.Vcp.UI.Navigation;
+
+namespace Ixtetor.Vcp.Authorization.Permissions;
+
+public static class MenuItemPermissionExtensions
+{
+    public static void RequirePermissions(this ApplicationMenuItem item, params string[] permissionNames) =>
+        item.PermissionNames.AddRange(permissionNames);
+}
