@@ -4,8 +4,8 @@ using Ixtetor.Vcp.Batching;
 using Ixtetor.Vcp.Modularity;
 using Ixtetor.Vcp.UI.Navigation;
 
-var services = VcpModule.Start<VcpBatchingUiNavigationModule>();
-var menu = await ApplicationMenu.BuildAsync(services, args.FirstOrDefault() ?? StandardMenus.Main);
+var menu = await ApplicationMenu.BuildAsync(
+    VcpModule.Start<VcpBatchingUiNavigationModule>(), args.FirstOrDefault() ?? StandardMenus.Main);
 Console.WriteLine(menu.Name);
 Print(menu, "  ");
 

@@ -1,4 +1,4 @@
-// Stand-in for Ixtetor.Vcp's modules: what this project calls, and a start.
+// Stand-in for Ixtetor.Vcp's modules.
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -1,4 +1,4 @@
-// Stand-in for Ixtetor.Vcp's UI navigation: what this project calls, and menu building.
+// Stand-in for Ixtetor.Vcp's UI navigation.
 using Ixtetor.Vcp.Modularity;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
@@ -34,7 +34,7 @@ public class ApplicationMenuItem(string name, string displayName, string url = n
     public List<string> PermissionNames { get; } = [];
     public List<ApplicationMenuItem> Items { get; } = [];
 
-    public ApplicationMenuItem GetMenuItemOrNull(string name) => Items.FirstOrDefault(x => x.Name == name);
+    public ApplicationMenuItem GetMenuItemOrNull(string name) => Items.Find(x => x.Name == name);
 
     public void AddItem(ApplicationMenuItem item) => Items.Add(item);
 }

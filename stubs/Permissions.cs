@@ -1,4 +1,4 @@
-// Stand-in for Ixtetor.Vcp's menu permissions: what this project calls.
+// Stand-in for Ixtetor.Vcp's menu permissions.
 using Ixtetor.Vcp.UI.Navigation;
 
 namespace Ixtetor.Vcp.Authorization.Permissions;
