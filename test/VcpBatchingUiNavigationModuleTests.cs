@@ -18,6 +18,12 @@ public class VcpBatchingUiNavigationModuleTests
         services.GetRequiredService<IOptions<VcpNavigationOptions>>().Value.MenuContributors.Last.Value);
 
     [Fact]
-    public async Task Leaves_other_menus_alone() =>
+    public async Task Adds_the_batching_item_once_to_the_main_menu_only()
+    {
+        var menu = await ApplicationMenu.BuildAsync(services, StandardMenus.Main);
+        await new VcpBatchingMenuContributor().ConfigureMenuAsync(new(menu));
+        var item = Assert.Single(menu.Items);
+        Assert.Equal(("VcpBatching", "Batching", "fa fa-layer-group", 1000), (item.Name, item.DisplayName, item.Icon, item.Order));
         Assert.Empty((await ApplicationMenu.BuildAsync(services, "User")).Items);
+    }
 }

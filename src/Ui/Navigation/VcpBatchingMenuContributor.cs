@@ -20,6 +20,7 @@ public class VcpBatchingMenuContributor : IMenuContributor
 
     private static async Task ConfigureMainMenuAsync(MenuConfigurationContext context)
     {
+        GetOrAddBatchingMenuParent(context.Menu, BatchingMenuNames.Prefix, "Batching");
     }
     private static ApplicationMenuItem GetOrAddBatchingMenuParent(ApplicationMenuItem parentMenu, string name, string displayName, string icon = null)
     {
