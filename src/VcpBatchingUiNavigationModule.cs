@@ -1,11 +1,8 @@
 using Ixtetor.Vcp.Batching.Ui.Navigation;
 using Ixtetor.Vcp.Modularity;
 using Ixtetor.Vcp.UI.Navigation;
-using Ixtetor.Vcp.Batching;
 
 namespace Ixtetor.Vcp.Batching;
-
-
 
 [DependsOn(
     typeof(VcpUiNavigationModule),

@@ -14,8 +14,6 @@ public class VcpBatchingMenuContributor : IMenuContributor
         {
             await ConfigureMainMenuAsync(context);
         }
-
-
     }
 
     private static async Task ConfigureMainMenuAsync(MenuConfigurationContext context)
